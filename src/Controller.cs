@@ -27,9 +27,6 @@ namespace Cyborg_V1_Stick
 		public ReadOnlyCollection<IProfileView> Views(string skinID)
 		{
 			List<IProfileView>		views		= new List<IProfileView>();
-			// The wrapper reads through to views, so views added below still show up in the
-			// returned collection.
-			ReadOnlyCollection<IProfileView> readOnlyViews = new ReadOnlyCollection<IProfileView>(views);
 
 			string					assemblyNamespace = "";
 
@@ -71,7 +68,7 @@ namespace Cyborg_V1_Stick
 				views.Add(gridPlusView);
 			}
 
-			return readOnlyViews;
+			return views.AsReadOnly();
 		}
 
 		public override string GetName(string skinID)
