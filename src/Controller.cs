@@ -30,7 +30,7 @@ namespace Cyborg_V1_Stick
 
 			string					assemblyNamespace = "";
 
-			if (skinID == string.Empty | skinID == null)
+			if (skinID == string.Empty || skinID == null)
 			{
 				assemblyNamespace	= Namespace + "." + defaultSkinID;
 			}
