@@ -46,7 +46,6 @@ namespace Cyborg_V1_Stick
 			// if valid use that view, else use default
 			if (view.IsValidResource == false)
 			{
-				// A skin with no resources in this assembly falls back to the default skin.
 				assemblyNamespace	= Namespace + "." + defaultSkinID;
 			}
 
